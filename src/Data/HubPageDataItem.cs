@@ -1,0 +1,23 @@
+namespace Fitness.Data
+{
+    public class HubPageDataItem
+    {
+        public string UniqueId
+        {
+            get;
+            set;
+        }
+
+        public int ColSpan
+        {
+            get;
+            set;
+        }
+
+        public int RowSpan
+        {
+            get;
+            set;
+        }
+    }
+}
